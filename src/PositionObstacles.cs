@@ -9,8 +9,8 @@ public class PositionObstacles : MonoBehaviour {
 	// Get the locations of the walls
 	void Start () {
 		// Calculate the postion of the tube and out of range of the camera
-		Vector3 target = GameObject.Find("Player").transform.position;
-		// Fixed offset from Player: -200 on x, 22 on y, 5 on z.
+		Vector3 target = GameObject.Find("MQ-27").transform.position;
+		// Fixed offset from the helicopter: -200 on x, 22 on y, 5 on z.
 		transform.position = target + new Vector3 (-200, 22, 5);
 	}
 	

@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class ShotScript : MonoBehaviour {
 	
-	public Force forScoring;
+	public Heli forScoring;
 	
 	public bool isEnemyShot;
 	//Damage when it collied with player or enemy
@@ -16,7 +16,7 @@ public class ShotScript : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		forScoring = new Force();
+		forScoring = new Heli();
 		//Make the rockets fade away
 		Destroy(gameObject, time);
 	}

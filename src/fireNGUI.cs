@@ -18,7 +18,7 @@ public class fireNGUI : MonoBehaviour {
 
 	void OnClick () {
 		//Allowing the player the NGUI button to shoot the projectile
-		WeaponScript[] weapons = GameObject.Find ("Helicopter").GetComponentsInChildren<WeaponScript> (); //Getting the weapon script
+		WeaponScript[] weapons = GameObject.Find ("MQ-27").GetComponentsInChildren<WeaponScript> (); //Getting the weapon script
 		if(weapons != null) {
 			foreach(WeaponScript weapon in weapons) {
 				weapon.Attack (false);	//This will be to get the script of weapon for the animation purpose

@@ -22,7 +22,7 @@ public class playbutton : MonoBehaviour {
 
 		Application.LoadLevel(1);
 		Time.timeScale = 0;
-		Force.health = 1;
-		Force.score = 0;
+		Heli.health = 1;
+		Heli.score = 0;
 	}
 }

@@ -27,7 +27,7 @@ public class tap : MonoBehaviour {
 
 		fire1.SetActive (true);
 		Time.timeScale = 1;
-		Force.health = 10;
+		Heli.health = 10;
 		gameObject.SetActive (false);
 		pause1.SetActive (true);
 		heli.SetActive (true);

@@ -18,7 +18,7 @@ public class upButton : MonoBehaviour {
 	
 	private void OnClick() {
 
-		GameObject.Find("Helicopter").GetComponent<Force>().rigidbody.AddForce(new Vector3 (0,90,0),ForceMode.Impulse);
+		GameObject.Find("MQ-27").GetComponent<Heli>().rigidbody.AddForce(new Vector3 (0,90,0),ForceMode.Impulse);
 
 	}
 }

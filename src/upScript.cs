@@ -6,10 +6,11 @@ using UnityEngine;
 public class upScript : MonoBehaviour {
 	
 	//apply force to the helicopter
-	private Force heli;	//Getting the rigidbody via force
+	private Heli heli;	//Getting the rigidbody via Heli
 
 	// Use this for initialization
 	void Start () {
+		heli = GameObject.Find("MQ-27").GetComponent<Heli>();
 	}
 	
 	// Update is called once per frame

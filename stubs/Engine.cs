@@ -77,19 +77,20 @@ namespace UnityEngine
 			Settle();
 		}
 
-		// Ends the frame or the call: removes what is due to go, then loads a pending scene.
+		// Ends the frame or the call: removes what is due to go, loads a pending scene and starts new scripts.
 		public static void Settle()
 		{
 			foreach (GameObject o in objects.ToList())
 				if (o.destroyAt <= Time.time || o.transform.parent?.gameObject.destroyed == true)
 					Remove(o);
-			if (pending < 0)
-				return;
-			Application.loadedLevel = pending;
-			pending = -1;
-			objects.ToList().ForEach(Remove);
-			invokes.Clear();
-			scenes[Application.loadedLevel].build();
+			if (pending >= 0) {
+				Application.loadedLevel = pending;
+				pending = -1;
+				objects.ToList().ForEach(Remove);
+				invokes.Clear();
+				scenes[Application.loadedLevel].build();
+			}
+			// What was shown meanwhile starts before it can be clicked, as in Unity.
 			Start(Live());
 		}
 

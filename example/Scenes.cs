@@ -55,6 +55,7 @@ public static class Scenes
 		GameObject root = Make("menu");
 		root.AddComponent<quitScript>();
 		root.AddComponent<TimeScaling>();
+		root.AddComponent<SoundHelper2>();
 		GameObject play = Make("play", 0, 50);
 		play.AddComponent<playbutton>();
 		GameObject help = Make("help", 0, 0);
@@ -75,7 +76,7 @@ public static class Scenes
 		Make("exit", 300, -200).AddComponent<exitbutton>();
 		Wire(new Dictionary<string, object> {
 			["play"] = play, ["help"] = help, ["help1"] = help, ["helpmenu"] = helpmenu, ["more"] = more, ["share"] = share,
-			["soundOn"] = on, ["on"] = on, ["soundOff"] = off, ["off"] = off, ["quit"] = quit,
+			["soundOn"] = on, ["on"] = on, ["soundOff"] = off, ["off"] = off, ["quit"] = quit, ["click"] = Art<AudioClip>("click"),
 		});
 	}
 

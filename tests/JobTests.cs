@@ -218,11 +218,14 @@ public class JobTests
 	[Fact]
 	public void MuteAndUnmuteSwapTheIconsAndTheChoiceSurvivesALoad()
 	{
+		Assert.Null(Get("soundoff"));
 		Run("click soundon");
 		Assert.Equal(0, AudioListener.volume);
-		Run("load 0");
-		Assert.Null(Get("soundon"));
-		Assert.NotNull(Get("soundoff"));
+		foreach (string line in new[] { "show", "load 0" }) {
+			Run(line);
+			Assert.Null(Get("soundon"));
+			Assert.NotNull(Get("soundoff"));
+		}
 		Run("click soundoff");
 		Assert.Equal(1, AudioListener.volume);
 		Assert.NotNull(Get("soundon"));

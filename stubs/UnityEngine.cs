@@ -17,8 +17,6 @@ namespace UnityEngine
 		static bool Alive(Object o) { return !(o is null) && !o.destroyed; }
 		public static bool operator ==(Object a, Object b) { return Alive(a) || Alive(b) ? ReferenceEquals(a, b) : true; }
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
-		public override bool Equals(object o) { return this == o as Object; }
-		public override int GetHashCode() { return base.GetHashCode(); }
 
 		// Copies a GameObject, or a component's GameObject and returns the copy's matching component.
 		public static Object Instantiate(Object original)

@@ -43,23 +43,22 @@ namespace UnityEngine
 			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 		}
 
-		static void Start(List<MonoBehaviour> live)
+		static void Start()
 		{
 			Wake(objects.ToList());
-			foreach (MonoBehaviour b in live.Where(b => !b.started)) {
+			foreach (MonoBehaviour b in Live().Where(b => !b.started)) {
 				b.started = true;
 				Call(b, "Start");
 			}
 		}
 
-		// One frame of dt seconds: Start for new scripts, Update on those active when it began, OnGUI,
-		// rigidbodies, due Invokes, then Destroys and a pending scene load.
+		// One frame of dt seconds: Update on the scripts active when it began, OnGUI, rigidbodies, due
+		// Invokes, then Destroys, a pending scene load and Start for new scripts.
 		public static void Frame(float dt)
 		{
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
 			List<MonoBehaviour> live = Live();
-			Start(live);
 			foreach (MonoBehaviour b in live.Where(b => b.gameObject.activeInHierarchy).ToList())
 				Call(b, "Update");
 			foreach (MonoBehaviour b in live.Where(b => b.gameObject.activeInHierarchy).ToList())
@@ -91,7 +90,7 @@ namespace UnityEngine
 				scenes[Application.loadedLevel].build();
 			}
 			// What was shown meanwhile starts before it can be clicked, as in Unity.
-			Start(Live());
+			Start();
 		}
 
 		static void Remove(GameObject o)

@@ -123,7 +123,7 @@ public class Heli : MonoBehaviour {
 
 		scoring.text = score + "";
 
-		if (health == 0) {
+		if (health <= 0) {
 						this.gameObject.SetActive (false);
 						fire1.SetActive(false);
 				}
@@ -226,11 +226,9 @@ public class Heli : MonoBehaviour {
 				case 1:healthbar.mainTexture =j;
 						break;
 				}
-		// Zero health shows the game-over screen 1.5 seconds after the large explosion.
+		// At zero health the callers show the large explosion and, 1.5 seconds later, the game over.
 		if (health == 0) {										//if no health left
 				Vector3 position = GameObject.Find ("ExplosionIn").transform.position;
-				Instantiate (largeExplosion);
-				Invoke ("LoadGameOver", 1.5f);
 
 
 		}

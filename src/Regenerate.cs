@@ -9,6 +9,7 @@ public class Regenerate : MonoBehaviour {
 	public int numberOfObjects;
 	public Vector3 startPosition;
 	private Vector3 nextPosition;
+	private static System.Random rnd = new System.Random();
 	
 	// Get locations of the walls
 	void Start () {
@@ -34,7 +35,6 @@ public class Regenerate : MonoBehaviour {
 	}
 	
 	int RandomNumber () {
-		System.Random rnd = new System.Random();
 		// The index runs from 0 to prefab.Length - 1; with an empty array the lookup in
 		// CreatePrefab throws.
 		return rnd.Next(0, prefab.Length);

@@ -5,7 +5,7 @@ public class SoundHelper2 : MonoBehaviour {
 	public AudioClip click;
     public static SoundHelper2 inst; 
 
-    void awake()
+    void Awake()
     {
         inst = this; 
     }

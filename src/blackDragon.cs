@@ -36,9 +36,9 @@ public class blackDragon : MonoBehaviour {
 		Vector3 pos = contact.point; 
 		Quaternion rot = Quaternion.identity;
 
-		// Health is checked before this hit's decrement, so with health 3 the dragon dies on the
-		// fourth collision; any collision at zero, rocket or not, triggers the kill again.
-		if (health == 0) {
+		// The rocket that takes the last point of health kills it; the decrement below then leaves
+		// health at zero, so later contacts before its removal score nothing more.
+		if (health == 1 && collision.gameObject.CompareTag("Rocket")) {
 
 			GameObject.Find("Obstacles").GetComponent<ObstacleClass>().blackDragonKilled = true;
 			seh.MakeDragonDestroySound();

@@ -121,15 +121,16 @@ public class JobTests
 	}
 
 	[Fact]
-	public void BlackDragonTakesAPathAndDiesAtTheHitAfterItsHealthRunsOut()
+	public void BlackDragonTakesAPathAndDiesOnceAtTheRocketThatTakesItsLastHealth()
 	{
 		Play();
 		Assert.Contains(Get("blackdragon").GetComponent<iMove>().pathContainer.gameObject.name, new[] { "dragonPath", "dragonPath2" });
-		Fire(4);
-		Run("hit Rocket(Clone) blackdragon", "hit Rocket(Clone) blackdragon", "hit Rocket(Clone) blackdragon");
+		Fire(3);
+		Run("hit Rocket(Clone) blackdragon", "hit Rocket(Clone) blackdragon", "hit MQ-27 blackdragon");
 		Assert.False(Get("Obstacles").GetComponent<ObstacleClass>().blackDragonKilled);
-		Run("hit Rocket(Clone) blackdragon", "wait 1.1");
+		Run("hit Rocket(Clone) blackdragon");
 		Assert.True(Get("Obstacles").GetComponent<ObstacleClass>().blackDragonKilled);
+		Run("hit MQ-27 blackdragon", "hit MQ-27 blackdragon", "wait 1.1");
 		Assert.Null(Get("blackdragon"));
 		Assert.Equal(10, Heli.score);
 	}
@@ -148,10 +149,10 @@ public class JobTests
 		Heli.health = 1;
 		string said = Run("hit MQ-27 floor", "wait 1.4");
 		Assert.Contains("sound heliDestroy", said);
-		Assert.NotEmpty(All("LargeExplosion(Clone)"));
+		Assert.Single(All("LargeExplosion(Clone)"));
 		Assert.Null(Get("MQ-27"));
 		Assert.Null(Get("gameover"));
-		Assert.Contains("ad: Heyzap interstitial", Run("wait 0.2"));
+		Assert.Single(Run("wait 0.2").Split('\n'), line => line == "ad: Heyzap interstitial");
 		Assert.Equal(("40", "40"), (Text("total"), Text("best")));
 		Assert.All(new[] { "score", "healthbar", "kills", "pause", "fire" }, name => Assert.Null(Get(name)));
 	}

@@ -227,11 +227,6 @@ public class Heli : MonoBehaviour {
 						break;
 				}
 		// At zero health the callers show the large explosion and, 1.5 seconds later, the game over.
-		if (health == 0) {										//if no health left
-				Vector3 position = GameObject.Find ("ExplosionIn").transform.position;
-
-
-		}
 	}
 
 	/// <summary>

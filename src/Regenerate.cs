@@ -19,7 +19,7 @@ public class Regenerate : MonoBehaviour {
 	
 	// Get locations of the walls
 	void Update () {
-		PreGernate();
+		PreGenerate();
 	}
 	
 	// Toggle method to create new prefab when the condition is met
@@ -40,7 +40,7 @@ public class Regenerate : MonoBehaviour {
 		return rnd.Next(0, prefab.Length);
 	}
 	
-	void PreGernate () {
+	void PreGenerate () {
 		// This loop is to generate the first random prefab but this loop should only run once as it would destory the prefabs in front of it
 		if (numberOfObjects > 0) {
 			CreatePrefab();

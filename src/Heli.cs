@@ -113,7 +113,7 @@ public class Heli : MonoBehaviour {
 						if (leftRect.Contains (Input.GetTouch (i).position) && Input.touchCount > 0) {
 								// Zeroing the velocity first gives every climb the same lift,
 								// however fast it was falling.
-								rigidbody.velocity = new Vector3 (0, 0, 0);
+								rigidbody.velocity = Vector3.zero;
 								rigidbody.AddForce (new Vector3 (0, 90, 0), ForceMode.Impulse);
 						}
 				}
@@ -130,7 +130,7 @@ public class Heli : MonoBehaviour {
 
 				
 		if (Input.GetKey (KeyCode.UpArrow)) {			//for desktop
-						rigidbody.velocity = new Vector3 (0, 0, 0);
+						rigidbody.velocity = Vector3.zero;
 						rigidbody.AddForce (new Vector3 (0, 90, 0), ForceMode.Impulse);
 				}
 	}	

@@ -23,7 +23,7 @@ public class upScript : MonoBehaviour {
 		didPressButton |= Input.GetButtonDown("fire");
 		// Zeroing velocity first makes each click give the same climb, however fast the helicopter
 		// was falling.
-		heli.rigidbody.velocity = new Vector3 (0, 0, 0);	    //Reset the speed of rigidbody
+		heli.rigidbody.velocity = Vector3.zero;	    //Reset the speed of rigidbody
 		// With the default force mode, the 400 upward units act for a single physics step.
 		heli.rigidbody.AddForce(new Vector3 (0, 400, 0));	    //Upwards movement when the button is click
 	}

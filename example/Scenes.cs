@@ -85,8 +85,6 @@ public static class Scenes
 		Make("camera", 0, 100, tag: "MainCamera").AddComponent<Camera>();
 		Make("SoundEffects").AddComponent<SoundEffectsHelper>();
 		Make("Obstacles", 60, 100).AddComponent<ObstacleClass>();
-		Make("Foreground");
-		Make("ExplosionIn");
 		Make("floor", tag: "floor").AddComponent<Collider>().bounds.size = new Vector3(1000, 1, 10);
 
 		GameObject heli = Make("MQ-27", 0, 100, tag: "helicopter");

@@ -76,7 +76,7 @@ public class Heli : MonoBehaviour {
 				// nor the pendulum moves until it is raised again.
 				Time.timeScale = 0;			// so that game stays idle for sometime
 				player = new Player ();
-				initAngles = new Vector3 (transform.eulerAngles.x, transform.eulerAngles.y, transform.eulerAngles.z);
+				initAngles = transform.eulerAngles;
 
 	}
 
@@ -159,7 +159,6 @@ public class Heli : MonoBehaviour {
 						Vector3 pos = contact.point;
 						UpdateHealth (-1);
 						if (health == 0) {										//if floor hitted/rashed
-								Vector3 position = GameObject.Find ("ExplosionIn").transform.position;
 								Instantiate (largeExplosion);
 								Invoke ("LoadGameOver", 1.5f);
 
@@ -176,7 +175,6 @@ public class Heli : MonoBehaviour {
 						UpdateHealth (-1);
 						if (health == 0) {		
 				// check if zero life
-								Vector3 position = GameObject.Find ("ExplosionIn").transform.position;
 								Instantiate (largeExplosion);
 								Invoke ("LoadGameOver", 1.5f);
 
@@ -282,7 +280,6 @@ public class Heli : MonoBehaviour {
 				if (other.CompareTag ("particle")) {
 						UpdateHealth (-1);
 						if (health == 0) {										// check if zero life
-								Vector3 position = GameObject.Find ("ExplosionIn").transform.position;
 								Instantiate (largeExplosion);
 								Invoke ("LoadGameOver", 1.5f);
 

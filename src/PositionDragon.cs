@@ -15,15 +15,12 @@ public class PositionDragon : MonoBehaviour {
 		seh = GameObject.Find("SoundEffects").GetComponent<SoundEffectsHelper>();
 		
 		Vector3 Obstacles = GameObject.Find ("Obstacles").transform.position;
-		Vector3 Foreground = GameObject.Find ("Foreground").transform.position;
 		// Spawns at the current position of the object named Obstacles.
 		transform.position = Obstacles;
 	}
 	
 	//get location of the wall--
 	void Update () {
-		Vector3 location = (transform.position);
-		Vector3 Foreground = GameObject.Find ("Foreground").transform.position;
 		//Allow the obstacle to stay for 16 secs
 		Destroy(gameObject, 16);
 	}
